@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using Xunit;
@@ -16,6 +19,29 @@ namespace creepycomar.Tests
         public async Task PlayMusicPlaysEveryNoteWithoutFault()
         {
             await Run("playMusic");
+        }
+
+        [Fact]
+        public async Task DrawPrintsTheEvenLinesOfThePicture()
+        {
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            string[] picture = File.ReadAllLines(Path.Combine(folder, "TOjDAV.exe"));
+            string previousFolder = Directory.GetCurrentDirectory();
+            TextWriter previousOut = Console.Out;
+            var output = new StringWriter();
+            try
+            {
+                Directory.SetCurrentDirectory(folder);
+                Console.SetOut(output);
+                await Run("draw");
+            }
+            finally
+            {
+                Console.SetOut(previousOut);
+                Directory.SetCurrentDirectory(previousFolder);
+            }
+            string expected = string.Concat(picture.Where((line, n) => n % 2 == 0).Select(line => line + Environment.NewLine));
+            Assert.Equal(expected, output.ToString());
         }
     }
 }
