@@ -21,8 +21,8 @@ namespace creepycomar
         }
         private static async Task draw()
         {
-            // Resolved against the working directory rather than the executable's folder.
-            string path = Directory.GetCurrentDirectory() + "\\TOjDAV.exe";
+            // Resolved against the executable's folder, whatever the working directory.
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TOjDAV.exe");
             string[] data = File.ReadAllLines(path);
             int[] delay = { 250,250,250,250,250,250,500,250,250,250,250,250,250,500,250,250,250,250,250,250,500,250,250,250,250,250,250,500,250,250,250,250,250,250,500,250,250,250,250,250,250,500,250,250,250,250,250,250,500,250,250,250,250,250,250,500 };
             int i = 0;

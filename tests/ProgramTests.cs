@@ -22,7 +22,7 @@ namespace creepycomar.Tests
         }
 
         [Fact]
-        public async Task DrawPrintsTheEvenLinesOfThePicture()
+        public async Task DrawPrintsTheEvenLinesOfThePictureFromAnyWorkingDirectory()
         {
             string folder = AppDomain.CurrentDomain.BaseDirectory;
             string[] picture = File.ReadAllLines(Path.Combine(folder, "TOjDAV.exe"));
@@ -31,7 +31,7 @@ namespace creepycomar.Tests
             var output = new StringWriter();
             try
             {
-                Directory.SetCurrentDirectory(folder);
+                Directory.SetCurrentDirectory(Path.GetTempPath());
                 Console.SetOut(output);
                 await Run("draw");
             }
